@@ -1,0 +1,15 @@
+/// <summary>
+/// Contract for objects whose difficulty level can be read, set or raised.
+/// </summary>
+public interface IDifficultableManager
+{
+	int getMaximumDifficultyLevel();
+
+	float getDiffucultyIncreaseTime();
+
+	int getDifficultyLevel();
+
+	void setDifficultyLevel(int level);
+
+	void increaseDifficulty();
+}

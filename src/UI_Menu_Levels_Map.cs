@@ -1,0 +1,81 @@
+using UnityEngine;
+
+/// <summary>
+/// Map browser that pages through maps by index.
+/// </summary>
+public class UI_Menu_Levels_Map : UI_Menu {
+
+	public UI_Level_Map	uiLevelMap;
+	public BtnMap 		btnShowNext;
+	public BtnMap		btnShowPrevious;
+	public int			mapIndex;
+	public UILabel		lblTotalMoney;
+	public UILabel		lblUnlockMapCost;
+
+	public UI_Menu_Levels_Map()
+	{
+	}
+
+	public override void updateUI ()
+	{
+		lblTotalMoney.text 		= StringFormatter.getMoneyAsDollars(DataCenter.Instance.gameData.totalMoney);
+		// The map unlock cost shown here is fixed at 250000.
+		lblUnlockMapCost.text 	= StringFormatter.getMoneyAsDollars(250000);
+	}
+
+	protected override void menuOpened ()
+	{
+		setMap(mapIndex);
+	}
+
+	public void showNextMap()
+	{
+		int index = mapIndex;
+		index += 1;
+		
+		setMap(index);
+	}
+	
+	public void showPreviousMap()
+	{
+		int index = mapIndex;
+		index -= 1;
+		
+		setMap(index);
+	}
+
+	public void setMap(int index)
+	{
+		Map map = Management.Instance.game.levelManager.getMapByIndex(index);
+		// An index with no map is ignored and mapIndex keeps its last valid value.
+		if(map != null)
+		{
+			mapIndex = index;
+			uiLevelMap.setValues(map);
+		}
+		
+		// The arrows are computed from the kept index, so each arrow only shows when a map exists
+		// at one step away.
+		int nextMapChecker	= mapIndex;
+		int previousMapChecker 	= mapIndex;
+		nextMapChecker 		+= 1;
+		previousMapChecker 	-= 1;
+		
+		if(Management.Instance.game.levelManager.getMapByIndex(nextMapChecker) == null)
+		{
+			NGUITools.SetActive(btnShowNext.gameObject,false);
+		} else
+		{
+			NGUITools.SetActive(btnShowNext.gameObject,true);
+		}
+		
+		if(Management.Instance.game.levelManager.getMapByIndex(previousMapChecker) == null)
+		{
+			NGUITools.SetActive(btnShowPrevious.gameObject,false);
+		} else
+		{
+			NGUITools.SetActive(btnShowPrevious.gameObject,true);
+		}
+	}
+
+}

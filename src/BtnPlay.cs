@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Starts a game in playMode.
 /// </summary>
-public class BtnPlay  {
+public class BtnPlay : MonoBehaviour {
 	
 	// references ////////////////////////////////////////////////////////
 	

@@ -23,6 +23,23 @@ public class UI_InAppPurchases : UI_Component
 	
 		// This handler is never removed, and it runs again on every ready event from any store.
 		InAppPurchaseStore.onInAppPurchasesReady+=iapsReady;
+		InAppPurchaseStore.onInAppPurchaseConfirmed+=iapConfirmed;
+	}
+	
+	public void iapConfirmed(Stores.Store store, StoreItem_InAppPurchase item)
+	{
+		refresh();
+	}
+	
+	/// <summary>
+	/// Redraws each row from its item, so a bought single-use item shows its tick.
+	/// </summary>
+	public override void refresh()
+	{
+		for(int i=0; uiInAppPurchases != null && i<uiInAppPurchases.Count; i++)
+		{
+			uiInAppPurchases[i].setValues(uiInAppPurchases[i].businessObject);
+		}
 	}
 	
 	public void iapsReady(Stores.Store store)

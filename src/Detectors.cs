@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Detectors {
+
+	public enum DetectorType { CRASH }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GamePlayModes {
+
+	public enum Mode { LEVEL }
+}

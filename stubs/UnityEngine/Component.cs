@@ -1,0 +1,71 @@
+// Stand-in for the game engine's Component, Behaviour and MonoBehaviour: a script attached to a
+// GameObject, enabled or not, that receives the engine's messages by method name.
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+		public Transform transform { get { return gameObject.transform; } }
+		internal bool awoken, started;
+		new public string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string ToString() { return gameObject.name + " (" + GetType().Name + ")"; }
+
+		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
+		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
+
+		static readonly ConcurrentDictionary<(Type, string), MethodInfo> methods = new ConcurrentDictionary<(Type, string), MethodInfo>();
+
+		internal static MethodInfo findMethod(Type type, string name)
+		{
+			return methods.GetOrAdd((type, name), key =>
+			{
+				for (Type t = key.Item1; t != null && t != typeof(Component); t = t.BaseType)
+				{
+					MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+						.FirstOrDefault(x => x.Name == key.Item2 && x.GetParameters().Length <= 1);
+					if (m != null) return m;
+				}
+				return null;
+			});
+		}
+
+		internal bool call(string name, object arg = null)
+		{
+			MethodInfo m = findMethod(GetType(), name);
+			if (m == null) return false;
+			try { m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { arg }); }
+			catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+			return true;
+		}
+	}
+
+	public class Behaviour : Component
+	{
+		bool isEnabled = true;
+		public bool enabled
+		{
+			get { return isEnabled; }
+			set
+			{
+				if (isEnabled == value) return;
+				isEnabled = value;
+				if (gameObject != null && gameObject.activeInHierarchy && awoken) call(value ? "OnEnable" : "OnDisable");
+			}
+		}
+		public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+		public static void print(object message) { Debug.Log(message); }
+	}
+}

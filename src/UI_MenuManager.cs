@@ -33,7 +33,8 @@ public class UI_MenuManager : MonoBehaviour {
 
 	public void setMenu(UI_Menus.Menu menu)
 	{
-		if (currentMenu != UI_Menus.Menu.NONE) previousMenuList.Add(currentMenu);
+		// Opening the open menu again adds no step back.
+		if (currentMenu != UI_Menus.Menu.NONE && currentMenu != menu) previousMenuList.Add(currentMenu);
 		openMenu(menu);
 	}
 

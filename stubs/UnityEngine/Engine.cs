@@ -103,7 +103,7 @@ namespace UnityEngine
 			objects.Clear();
 			destroyQueue.Clear();
 			Time.timeScale = 1;
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && !a.GlobalAssemblyCache))
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
 			{
 				string n = a.GetName().Name;
 				if (n.StartsWith("System") || n.StartsWith("Microsoft") || n.StartsWith("xunit") || n == "netstandard" || n == "mscorlib") continue;

@@ -274,6 +274,7 @@ public static class Scene
 		card.btnMap = button<BtnMap>(card.gameObject, "btnOpenLevels", b => b.actionType = BtnMap.Action.OPEN_LEVELS);
 		card.unlockThisMap = go("unlockThisMap", card.gameObject);
 		button<BtnUnlock>(card.unlockThisMap, "btnUnlockMap", b => b.unlockType = BtnUnlock.Unlock.MAP);
+		card.comingSoon = add<UILabel>(card.gameObject, "lblComingSoon", l => l.text = "Coming soon").gameObject;
 		fill(card);
 		levelsMap.btnShowNext = button<BtnMap>(levelsMap.gameObject, "btnNextMap", b => b.actionType = BtnMap.Action.SHOW_NEXT);
 		levelsMap.btnShowPrevious = button<BtnMap>(levelsMap.gameObject, "btnPreviousMap", b => b.actionType = BtnMap.Action.SHOW_PREVIOUS);
@@ -307,6 +308,7 @@ public static class Scene
 		UI_GameEnd_Win win = gameEnd.uiGameEndWin = add<UI_GameEnd_Win>(gameEnd.gameObject, "Win");
 		win.mainContainer = go("winPanel", win.gameObject);
 		win.btnNextLevel = button<BtnLevel>(win.mainContainer, "btnNextLevel", b => { b.levelPlay = LevelManager.LevelPlay.PLAY_NEXT; b.isLocked = false; }).gameObject;
+		win.lblMapCompleted = add<UILabel>(win.mainContainer, "lblMapCompleted", l => l.text = "Map completed");
 		fill(win, win.mainContainer);
 		UI_GameEnd_Lose lose = gameEnd.uiGameEndLose = add<UI_GameEnd_Lose>(gameEnd.gameObject, "Lose");
 		lose.mainContainer = go("losePanel", lose.gameObject);
@@ -321,6 +323,7 @@ public static class Scene
 		UI_CarData carData = add<UI_CarData>(garage.gameObject, "CarData");
 		carData.btnGarage = button<BtnGarage>(carData.gameObject, "btnGarage", b => b.actionType = BtnGarage.ActionType.BUY_CAR);
 		carData.lblBtnBuyCar = add<UILabel>(carData.btnGarage.gameObject, "lblBtnBuyCar");
+		carData.lblUsingCar = add<UILabel>(carData.gameObject, "lblUsingCar", l => l.text = "In use");
 		fill(carData);
 		button<BtnGarage>(garage.gameObject, "btnNextCar", b => b.actionType = BtnGarage.ActionType.NEXT_CAR);
 		button<BtnGarage>(garage.gameObject, "btnPreviousCar", b => b.actionType = BtnGarage.ActionType.PREVIOUS_CAR);
@@ -418,12 +421,12 @@ public static class Scene
 		wheel.uiWidget.transform.localPosition = new Vector3(200, 150, 0);
 		controls.wheel = wheel.gameObject;
 		controls.arrows = go("arrows", controls.gameObject);
-		add<BtnArrowLeft>(controls.arrows, "btnLeft");
-		add<BtnArrowRight>(controls.arrows, "btnRight");
+		button<BtnArrowLeft>(controls.arrows, "btnLeft");
+		button<BtnArrowRight>(controls.arrows, "btnRight");
 		BtnGasSlider gas = add<BtnGasSlider>(controls.gameObject, "gasSlider");
 		gas.gasSlider = gas.gameObject.AddComponent<UISlider>();
-		add<BtnBreak>(controls.gameObject, "btnBrake");
-		BtnGear gear = add<BtnGear>(controls.gameObject, "btnGear");
+		button<BtnBreak>(controls.gameObject, "btnBrake");
+		BtnGear gear = button<BtnGear>(controls.gameObject, "btnGear");
 		gear.spriteD = add<UISprite>(gear.gameObject, "spriteD", x => x.spriteName = "gear_D");
 		gear.spriteR = add<UISprite>(gear.gameObject, "spriteR", x => x.spriteName = "gear_R");
 	}

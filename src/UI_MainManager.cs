@@ -12,8 +12,6 @@ public class UI_MainManager : MonoBehaviour {
 	public UI_ScreenManager uiScreenManager;
 	public UI_NotificationManager uiNotificationManager;
 
-	public bool isLog;
-
 	#region Singleton properties
 	private static UI_MainManager mInstance = null;
 	public static UI_MainManager Instance 
@@ -79,6 +77,4 @@ public class UI_MainManager : MonoBehaviour {
 	{
 		for (int i = 0; i < components.Length; i++) components[i].updateUI();
 	}
-
-	void log(string info) {if(isLog) MasterDebug.log("UI_MainManager: " + info);}
 }

@@ -23,7 +23,6 @@ public class UISprite : UIWidget
 public class UIProgressBar : MonoBehaviour
 {
 	public float value;
-	public List<EventDelegate> onChange = new List<EventDelegate>();
 	public void ForceUpdate() { value = Mathf.Clamp01(value); }
 }
 
@@ -34,11 +33,10 @@ public class UISlider : UIProgressBar
 public class UIButton : MonoBehaviour
 {
 	public List<EventDelegate> onClick = new List<EventDelegate>();
-	public bool isEnabled = true;
 
 	private void OnClick()
 	{
-		if (isEnabled) EventDelegate.Execute(onClick);
+		EventDelegate.Execute(onClick);
 	}
 }
 

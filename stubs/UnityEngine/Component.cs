@@ -17,10 +17,8 @@ namespace UnityEngine
 		public override string ToString() { return gameObject.name + " (" + GetType().Name + ")"; }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 
 		static readonly ConcurrentDictionary<(Type, string), MethodInfo> methods = new ConcurrentDictionary<(Type, string), MethodInfo>();
 
@@ -61,11 +59,9 @@ namespace UnityEngine
 				if (gameObject != null && gameObject.activeInHierarchy && awoken) call(value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

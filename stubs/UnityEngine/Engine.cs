@@ -20,9 +20,7 @@ namespace UnityEngine
 		public static void step(float seconds)
 		{
 			Time.unscaledDeltaTime = seconds;
-			Time.realtimeSinceStartup += seconds;
 			Time.deltaTime = seconds * Time.timeScale;
-			Time.time += Time.deltaTime;
 			foreach (Behaviour b in live()) if (!b.started) { b.started = true; b.call("Start"); }
 			if (Time.deltaTime > 0)
 			{

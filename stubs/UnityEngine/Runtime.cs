@@ -13,19 +13,15 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float deltaTime { get; internal set; }
 		public static float unscaledDeltaTime { get; internal set; }
-		public static float fixedDeltaTime = 0.02f;
-		public static float time { get; internal set; }
-		public static float realtimeSinceStartup { get; internal set; }
 	}
 
 	public static class Screen
 	{
 		public static int width = 1136;
 		public static int height = 640;
-		public static float dpi = 326;
 	}
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor }
+	public enum RuntimePlatform { LinuxPlayer, IPhonePlayer, Android }
 
 	public static class Application
 	{
@@ -39,8 +35,6 @@ namespace UnityEngine
 	{
 		public static bool enabled = true;
 		public static void Log(object message) { if (enabled) Console.Error.WriteLine(message); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Console.Error.WriteLine(message); }
 	}
 
 	public static class PlayerPrefs

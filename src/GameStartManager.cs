@@ -64,6 +64,7 @@ public class GameStartManager : Manager {
 
 		DataCenter.Instance.gameData.resetForNewGame();
 		Management.Instance.resetAllManagers();
+		resetControls();
 
 		Management.Instance.gamePlay.timeManager.startCountDown(level.time);
 		Management.Instance.gamePlay.parkManager.setUp(level.parkObject);
@@ -84,7 +85,6 @@ public class GameStartManager : Manager {
 		BtnVehicleControl[] controls = gamePlayScreen().GetComponentsInChildren<BtnVehicleControl>(true);
 		for (int i = 0; i < controls.Length; i++)
 		{
-			controls[i].reset();
 			controls[i].setUpBeforeRun();
 			controls[i].isActive = true;
 		}
@@ -111,7 +111,6 @@ public class GameStartManager : Manager {
 	/// </summary>
 	public void restartGame()
 	{
-		resetControls();
 		Management.Instance.game.levelManager.levelPlay = LevelManager.LevelPlay.PLAY_SELECTED;
 		startGame(gamePlayMode);
 	}

@@ -19,7 +19,7 @@ public class VehicleManagerAdapter : Manager {
 	/// </summary>
 	public void setUpVehicle(Level level)
 	{
-		selectedVehicle = Management.Instance.game.garageManager.getCar(DataCenter.Instance.playerData.playerCar);
+		setUpInitials();
 		selectedVehicle.placeAt(level.transform);
 	}
 }

@@ -12,9 +12,6 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 
-		/// <summary>Every game object that is not destroyed.</summary>
-		public static IEnumerable<GameObject> allObjects { get { return objects.Where(o => !o.destroyed).ToList(); } }
-
 		/// <summary>Runs one frame of the given length: Start for new scripts, FixedUpdate and
 		/// physics (when time runs), Update, LateUpdate, then the destroys of this frame.</summary>
 		public static void step(float seconds)
@@ -25,7 +22,7 @@ namespace UnityEngine
 			if (Time.deltaTime > 0)
 			{
 				foreach (Behaviour b in live()) b.call("FixedUpdate");
-				foreach (Rigidbody r in allObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<Rigidbody>())) r.integrate(Time.deltaTime);
+				foreach (Rigidbody r in objects.Where(o => !o.destroyed && o.activeInHierarchy).ToList().SelectMany(o => o.GetComponents<Rigidbody>())) r.integrate(Time.deltaTime);
 			}
 			foreach (Behaviour b in live()) b.call("Update");
 			foreach (Behaviour b in live()) b.call("LateUpdate");

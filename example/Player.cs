@@ -11,7 +11,8 @@ public static class Player
 {
 	public const float FRAME = 0.05f;
 
-	/// <summary>Runs one typed line; every line but `show` lets one frame pass after it.</summary>
+	/// <summary>Runs one typed line; `wait` lets its own time pass, `show`, blank and comment
+	/// lines none, every other line one frame after it.</summary>
 	public static void run(string line)
 	{
 		string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -42,7 +43,7 @@ public static class Player
 		case "wait": Engine.wait(number(arg), FRAME); return;
 		case "enter": Engine.trigger(sensor(arg), playerCar(), true); break;
 		case "leave": Engine.trigger(sensor(arg), playerCar(), false); break;
-		case "hit": Engine.collide(playerCar(), find(arg, currentLevel())); break;
+		case "hit": Engine.collide(playerCar(), find(arg, currentLevel().gameObject)); break;
 		default: throw new ArgumentException("unknown command: " + words[0]);
 		}
 		Engine.step(FRAME);
@@ -52,11 +53,16 @@ public static class Player
 
 	static GameObject playerCar() { return Management.Instance.game.vehicleManagerAdapter.selectedVehicle.gameObject; }
 
-	static GameObject currentLevel() { return Management.Instance.game.gameStartManager.level.gameObject; }
+	static Level currentLevel()
+	{
+		Level level = Management.Instance.game.gameStartManager.level;
+		if (level == null) throw new ArgumentException("no level has been played");
+		return level;
+	}
 
 	static GameObject sensor(string name)
 	{
-		return Management.Instance.game.gameStartManager.level.parkObject.parkActiveSensorList.First(s => s.sensor.ToString() == name).gameObject;
+		return currentLevel().parkObject.parkActiveSensorList.First(s => s.sensor.ToString() == name).gameObject;
 	}
 
 	/// <summary>The active object of that name, under the given object or the whole scene; NAME#2

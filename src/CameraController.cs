@@ -22,6 +22,9 @@ public class CameraController : MonoBehaviour {
 	private void setCamera(int index)
 	{
 		currentCameraIndex = index;
-		for (int i = 0; i < cameras.Length; i++) cameras[i].gameObject.SetActive(i == index);
+		for(int i=0; i<cameras.Length; i++)
+		{
+			cameras[i].gameObject.SetActive(i == index);
+		}
 	}
 }

@@ -46,9 +46,6 @@ public static class DB
 		return PlayerPrefs.GetString(key, defaultValue);
 	}
 
-	/// <summary>
-	/// Stored entries whose text cannot be read as K and V are skipped.
-	/// </summary>
 	public static Dictionary<K,V> loadDataDictionary<K,V>(string key, Dictionary<K,V> defaultValue, bool isLogged)
 	{
 		if (!isExist(key)) return notFound(key, defaultValue, isLogged);
@@ -57,15 +54,8 @@ public static class DB
 		foreach (string entry in PlayerPrefs.GetString(key).Split(new[] {'\n'}, StringSplitOptions.RemoveEmptyEntries))
 		{
 			int separator = entry.LastIndexOf('=');
-			try
-			{
-				dictionary[(K)Convert.ChangeType(entry.Substring(0, separator), typeof(K), CultureInfo.InvariantCulture)] =
-					(V)Convert.ChangeType(entry.Substring(separator + 1), typeof(V), CultureInfo.InvariantCulture);
-			}
-			catch (Exception e) when (e is FormatException || e is ArgumentOutOfRangeException)
-			{
-				log("Skipped unreadable entry ( " + entry + " ) in " + key);
-			}
+			dictionary[(K)Convert.ChangeType(entry.Substring(0, separator), typeof(K), CultureInfo.InvariantCulture)] =
+				(V)Convert.ChangeType(entry.Substring(separator + 1), typeof(V), CultureInfo.InvariantCulture);
 		}
 		return dictionary;
 	}

@@ -63,13 +63,19 @@ public class DataCenter : MonoBehaviour {
 
 	public void load()
 	{
-		foreach (DataObject data in dataObjects()) data.load();
+		foreach (DataObject data in dataObjects())
+		{
+			data.load();
+		}
 		log("All data loaded");
 	}
 
 	public void save()
 	{
-		foreach (DataObject data in dataObjects()) data.save();
+		foreach (DataObject data in dataObjects())
+		{
+			data.save();
+		}
 		log("All data saved");
 	}
 
@@ -83,6 +89,19 @@ public class DataCenter : MonoBehaviour {
 		log("Database deleted");
 
 		if (loadAfterDelete) load();
+	}
+
+	/// <summary>
+	/// The engine's message when the app goes to the background: everything is saved.
+	/// </summary>
+	void OnApplicationPause(bool paused)
+	{
+		if (paused) save();
+	}
+
+	void OnApplicationQuit()
+	{
+		save();
 	}
 
 	void log(string info) {if(isLog) MasterDebug.log("DataCenter: " + info);}

@@ -45,7 +45,10 @@ public class GameStartManager : Manager {
 	public override void setUpInitials()
 	{
 		BtnVehicleControl[] controls = gamePlayScreen().GetComponentsInChildren<BtnVehicleControl>(true);
-		for (int i = 0; i < controls.Length; i++) controls[i].setUpInitials();
+		for(int i=0; i<controls.Length; i++)
+		{
+			controls[i].setUpInitials();
+		}
 	}
 
 	public void startGame(GamePlayModes.Mode mode)
@@ -71,7 +74,10 @@ public class GameStartManager : Manager {
 		Management.Instance.game.vehicleManagerAdapter.setUpVehicle(level);
 
 		LevelVehicle[] levelVehicles = level.GetComponentsInChildren<LevelVehicle>(true);
-		for (int i = 0; i < levelVehicles.Length; i++) levelVehicles[i].randomizeColors();
+		for(int i=0; i<levelVehicles.Length; i++)
+		{
+			levelVehicles[i].randomizeColors();
+		}
 
 		UI_MainManager.Instance.uiScreenManager.setScreen(UI_Screens.Screen.GAME_PLAY);
 
@@ -161,10 +167,16 @@ public class GameStartManager : Manager {
 	private void resetControls()
 	{
 		BtnVehicleControl[] controls = gamePlayScreen().GetComponentsInChildren<BtnVehicleControl>(true);
-		for (int i = 0; i < controls.Length; i++) controls[i].reset();
+		for(int i=0; i<controls.Length; i++)
+		{
+			controls[i].reset();
+		}
 
 		UI_GamePlayPart[] parts = gamePlayScreen().GetComponentsInChildren<UI_GamePlayPart>(true);
-		for (int i = 0; i < parts.Length; i++) parts[i].reset();
+		for(int i=0; i<parts.Length; i++)
+		{
+			parts[i].reset();
+		}
 
 		Management.Instance.gamePlay.vehicleInput.reset();
 	}

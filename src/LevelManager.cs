@@ -47,7 +47,7 @@ public class LevelManager : Manager {
 
 	/// <summary>
 	/// The level to play: the selected one, or for PLAY_NEXT the one after it, which becomes the
-	/// selected one.
+	/// selected one. Null when the map or the level is still locked.
 	/// </summary>
 	public Level readyLevel()
 	{
@@ -59,7 +59,9 @@ public class LevelManager : Manager {
 			Level nextLevel = map.getNextLevel(levelIDSelected);
 			if (nextLevel != null) levelIDSelected = nextLevel.levelID;
 		}
-		return map.getLevel(levelIDSelected);
+		Level level = map.getLevel(levelIDSelected);
+		if (!map.isMapUnlocked || level == null || !level.isLevelUnlocked) return null;
+		return level;
 	}
 
 	/// <summary>

@@ -11,11 +11,17 @@ public class ManagementBase : MonoBehaviour {
 
 	protected void setUpInitials(params Manager[] managers)
 	{
-		for(int i=0; i<managers.Length; i++) managers[i].setUpInitials();
+		for(int i=0; i<managers.Length; i++)
+		{
+			managers[i].setUpInitials();
+		}
 	}
 
 	protected void resetManagers(params Manager[] managers)
 	{
-		for(int i=0; i<managers.Length; i++) managers[i].reset();
+		for(int i=0; i<managers.Length; i++)
+		{
+			managers[i].reset();
+		}
 	}
 }

@@ -16,7 +16,10 @@ public class Map : MonoBehaviour {
 	private void Awake()
 	{
 		levelList = new List<Level>(GetComponentsInChildren<Level>(true));
-		for (int i = 0; i < levelList.Count; i++) levelList[i].map = this;
+		for(int i=0; i<levelList.Count; i++)
+		{
+			levelList[i].map = this;
+		}
 	}
 
 	public bool isMapUnlocked { get { return DataCenter.Instance.levelData.getMapUnlocked(mapID); } }
@@ -28,7 +31,10 @@ public class Map : MonoBehaviour {
 		get
 		{
 			int count = 0;
-			for (int i = 0; i < levelList.Count; i++) if (levelList[i].isLevelCompleted) count++;
+			for(int i=0; i<levelList.Count; i++)
+			{
+				if (levelList[i].isLevelCompleted) count++;
+			}
 			return count;
 		}
 	}
@@ -38,7 +44,10 @@ public class Map : MonoBehaviour {
 		get
 		{
 			int stars = 0;
-			for (int i = 0; i < levelList.Count; i++) stars += levelList[i].levelStars;
+			for(int i=0; i<levelList.Count; i++)
+			{
+				stars += levelList[i].levelStars;
+			}
 			return stars;
 		}
 	}

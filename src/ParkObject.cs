@@ -21,6 +21,9 @@ public class ParkObject : MonoBehaviour {
 
 	public void reset()
 	{
-		for (int i = 0; i < parkActiveSensorList.Length; i++) parkActiveSensorList[i].isColliding = false;
+		for(int i=0; i<parkActiveSensorList.Length; i++)
+		{
+			parkActiveSensorList[i].isColliding = false;
+		}
 	}
 }

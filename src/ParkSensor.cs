@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class ParkSensor : MonoBehaviour {
 
-	public enum Sensor { FRONT_LEFT, FRONT_RIGHT, BACK_LEFT, BACK_RIGHT, CENTER }
+	public enum Sensor { FRONT_LEFT, FRONT_RIGHT, BACK_LEFT, BACK_RIGHT }
 
 	public Sensor sensor;
 

@@ -28,7 +28,10 @@ public class RewardManager : Manager {
 
 	public override void setUpInitials()
 	{
-		for (int i = 0; i < rewardsList.Count; i++) rewardsList[i].loadData();
+		for(int i=0; i<rewardsList.Count; i++)
+		{
+			rewardsList[i].loadData();
+		}
 	}
 
 	public void handleonGameEnd(GameEnds.End gameEndType)
@@ -38,7 +41,10 @@ public class RewardManager : Manager {
 
 	public void checkRewards()
 	{
-		for (int i = 0; i < rewardsList.Count; i++) rewardsList[i].check();
+		for(int i=0; i<rewardsList.Count; i++)
+		{
+			rewardsList[i].check();
+		}
 
 		if (onRewardsChecked != null) onRewardsChecked();
 	}

@@ -75,6 +75,9 @@ public class UI_MainManager : MonoBehaviour {
 
 	private void updateUI(UI_Component[] components)
 	{
-		for (int i = 0; i < components.Length; i++) components[i].updateUI();
+		for(int i=0; i<components.Length; i++)
+		{
+			components[i].updateUI();
+		}
 	}
 }

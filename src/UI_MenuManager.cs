@@ -23,10 +23,16 @@ public class UI_MenuManager : MonoBehaviour {
 		for (int i = 0; i < uiMenuList.Count; i++)
 		{
 			UI_Component[] components = uiMenuList[i].GetComponentsInChildren<UI_Component>(true);
-			for (int j = 0; j < components.Length; j++) components[j].setUpInitials();
+			for(int j=0; j<components.Length; j++)
+			{
+				components[j].setUpInitials();
+			}
 		}
 
-		for (int i = 0; i < uiMenuList.Count; i++) NGUITools.SetActive(uiMenuList[i].gameObject, false);
+		for(int i=0; i<uiMenuList.Count; i++)
+		{
+			NGUITools.SetActive(uiMenuList[i].gameObject, false);
+		}
 		currentMenu = UI_Menus.Menu.NONE;
 		previousMenuList.Clear();
 	}

@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 public class AdTests : GameTest
@@ -21,6 +22,9 @@ public class AdTests : GameTest
 
 		run("click btnMoreGames");
 		Assert.Contains("[ad] Chartboost app wall shown", printed());
+		Engine.sendToAll("OnApplicationQuit");
+		restart();
+		Assert.Equal(20000, gameData.totalMoney);
 	}
 
 	[Fact]
@@ -69,7 +73,7 @@ public class AdTests : GameTest
 	public void AConfirmedPurchaseRemovesAdsForGood()
 	{
 		AppStore.Billing.setPaidForTest(true);
-		run("click btnStore", "click btnBuy#2");
+		run("click btnStore", "click btnBuy#2", "wait 1");
 		Assert.Contains("[ad] AdMob banner removed", printed());
 		Assert.False(controller.isActive);
 

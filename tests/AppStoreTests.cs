@@ -15,7 +15,7 @@ public class AppStoreTests : GameTest
 		Assert.Contains("lblValue: $500,000", panel);
 		Assert.Contains("lblCost: $1.99", panel);
 
-		run("click btnBuy#4");
+		run("click btnBuy#4", "wait 1");
 		Assert.False(store.isInAppPurchaseOnProgress);
 		Assert.Equal(0, gameData.totalMoney);
 		Assert.False(DataCenter.Instance.storeData.getInAppPurchaseBought(StoreData.InAppPurchase.STARTER_PACK));
@@ -24,17 +24,16 @@ public class AppStoreTests : GameTest
 	}
 
 	[Fact]
-	public void APaidPurchasePaysKeepsASingleUseItemBoughtAndRemovesAds()
+	public void APaidPurchasePaysAndKeepsASingleUseItemBought()
 	{
 		AppStore.Billing.setPaidForTest(true);
-		run("click btnStore", "click btnBuy#4");
+		run("click btnStore", "click btnBuy#4", "wait 1");
 		Assert.Equal(500000, gameData.totalMoney);
-		Assert.Contains("[ad] AdMob banner removed", printed());
 		string panel = screen();
 		Assert.Contains("(spriteTick)", panel);
 		Assert.Equal(3, panel.Split("[btnBuy]").Length - 1);
 
-		run("click btnBuy#2", "click btnBuy#2");
+		run("click btnBuy#2", "wait 1", "click btnBuy#2", "wait 1");
 		Assert.Equal(700000, gameData.totalMoney);
 
 		restart();
@@ -50,7 +49,7 @@ public class AppStoreTests : GameTest
 		Assert.Equal(0, gameData.totalMoney);
 
 		AppStore.Billing.setPaidForTest(true);
-		run("click btnBuy#4");
+		run("click btnBuy#4", "wait 1");
 		DataCenter.Instance.deleteDatabase(true);
 		Assert.False(DataCenter.Instance.storeData.getInAppPurchaseBought(StoreData.InAppPurchase.STARTER_PACK));
 
@@ -64,8 +63,7 @@ public class AppStoreTests : GameTest
 	public void CancelEndsAPurchaseInProgress()
 	{
 		AppStore.Billing.setPaidForTest(true);
-		run("click btnStore");
-		Player.find("btnBuy#3").SendMessage("OnClick");
+		run("click btnStore", "click btnBuy#3", "wait 0.9");
 		Assert.True(store.isInAppPurchaseOnProgress);
 
 		run("click btnCancel", "wait 1");

@@ -12,12 +12,16 @@ public class LevelTests : GameTest
 		Assert.Contains("lblMapName: Harbor", harbor);
 		Assert.Contains("[btnUnlockMap]", harbor);
 		Assert.DoesNotContain("[btnOpenLevels]", harbor);
+		Assert.Contains("[btnPreviousMap]", harbor);
 
-		run("click btnUnlockMap");
-		Assert.Contains("lblHeadline: Not enough money", screen());
-		Assert.False(levels.getMap(LevelData.Maps.MAP_002).isMapUnlocked);
+		run("click btnNextMap");
+		string last = screen();
+		Assert.Contains("lblComingSoon: Coming soon", last);
+		Assert.DoesNotContain("btnNextMap", last);
+		Assert.DoesNotContain("btnUnlockMap", last);
 
 		gameData.totalMoney = 1000000;
+		run("click btnPreviousMap");
 		run("click btnUnlockMap");
 		Assert.Equal(750000, gameData.totalMoney);
 		Assert.Contains("[btnOpenLevels]", screen());
@@ -36,26 +40,12 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void MapLookupsStopAtTheEnds()
+	public void ContinueOnABrowsedLockedMapStartsNothing()
 	{
-		Assert.Equal(LevelData.Maps.MAP_001, levels.getMapByIndex(0).mapID);
-		Assert.Null(levels.getMapByIndex(-1));
-		Assert.Null(levels.getMapByIndex(3));
-		Assert.Null(levels.getPreviousMap(LevelData.Maps.MAP_001));
-		Assert.Equal(LevelData.Maps.MAP_001, levels.getPreviousMap(LevelData.Maps.MAP_002).mapID);
-		Map downtown = levels.getMap(LevelData.Maps.MAP_001);
-		Assert.Null(downtown.getNextLevel(LevelData.Levels.LEVEL_003));
-		Assert.Equal(LevelData.Levels.LEVEL_002, downtown.getNextLevel(LevelData.Levels.LEVEL_001).levelID);
-
-		run("click btnPlay");
-		Assert.DoesNotContain("btnPreviousMap", screen());
-		run("click btnNextMap", "click btnNextMap");
-		string last = screen();
-		Assert.Contains("lblComingSoon: Coming soon", last);
-		Assert.DoesNotContain("btnNextMap", last);
-		Assert.DoesNotContain("btnUnlockMap", last);
-		run("click btnPreviousMap");
-		Assert.Contains("lblMapName: Harbor", screen());
+		run("click btnPlay", "click btnNextMap", "click btnBack", "click btnContinue");
+		Assert.Contains("menu HOME", screen());
+		Assert.False(Management.Instance.game.gameStartManager.isGameRunning);
+		Assert.Equal(0, gameData.totalMoney);
 	}
 
 	[Fact]

@@ -42,9 +42,10 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void TheChosenVehicleControlIsSavedAndUsedInPlay()
+	public void TheChosenVehicleControlIsSavedOnQuitAndUsedInPlay()
 	{
-		run("click btnSettings", "choose popUpVehicleControl ARROW", "choose popUpHand LEFT", "click btnBack", "click btnTest", "click btnDATABASE_SAVE");
+		run("click btnSettings", "choose popUpVehicleControl ARROW", "choose popUpHand LEFT");
+		Engine.sendToAll("OnApplicationQuit");
 		restart();
 		Assert.Equal(SettingsData.HandMain.LEFT, DataCenter.Instance.settingData.handMain);
 		run("click btnSettings");

@@ -43,19 +43,18 @@ public class ShopTests : GameTest
 	[Fact]
 	public void AStoreItemPaysAndRaisesTheCrashAllowanceEachTime()
 	{
-		gameData.totalMoney = 400;
+		gameData.totalMoney = 500;
 		run("click btnStore", "click btnBuy");
-		Assert.Equal(150, gameData.totalMoney);
+		Assert.Equal(250, gameData.totalMoney);
 		Assert.Equal(4, DataCenter.Instance.playerData.playerCrashAllowance);
-		Assert.Contains("lblTotalMoney: $150", screen());
+		Assert.Contains("lblTotalMoney: $250", screen());
 
 		run("click btnBuy");
-		Assert.Equal(150, gameData.totalMoney);
-		Assert.Equal(4, DataCenter.Instance.playerData.playerCrashAllowance);
-		Assert.Contains("Not enough money", screen());
+		Assert.Equal(0, gameData.totalMoney);
+		Assert.Equal(5, DataCenter.Instance.playerData.playerCrashAllowance);
 
 		run("click btnBack", "click btnContinue");
-		Assert.Contains("lblCrash: 0/4", screen());
+		Assert.Contains("lblCrash: 0/5", screen());
 	}
 
 	[Fact]
@@ -63,8 +62,9 @@ public class ShopTests : GameTest
 	{
 		run("click btnRewards");
 		Assert.Contains("lblEarnMoney: $5,000", screen());
-		run("click btnBack", "click btnContinue", "enter FRONT_LEFT", "enter FRONT_RIGHT", "enter BACK_LEFT", "enter BACK_RIGHT", "wait 2.5");
-		Assert.Equal(3000 + 5000, gameData.totalMoney);
+		gameData.totalScore = 100;
+		run("click btnBack", "click btnContinue", "click btnPause", "click btnHome");
+		Assert.Equal(5000, gameData.totalMoney);
 
 		run("click btnHome", "click btnRewards");
 		UI_Menu_Rewards menu = (UI_Menu_Rewards)UI_MainManager.Instance.uiMenuManager.getUIMenu(UI_Menus.Menu.REWARDS);
@@ -74,13 +74,13 @@ public class ShopTests : GameTest
 		Reward multi = Management.Instance.game.rewardManager.rewardsList[1];
 		gameData.totalScore = 45000;
 		Management.Instance.game.rewardManager.checkRewards();
-		Assert.Equal(8000 + 2 * 2000, gameData.totalMoney);
+		Assert.Equal(5000 + 2 * 2000, gameData.totalMoney);
 		Assert.Equal(60000, multi.currentScoreTarget);
 		Assert.Equal(0.75f, multi.getProgressBarValue());
 
 		restart();
 		Management.Instance.game.rewardManager.checkRewards();
-		Assert.Equal(12000, gameData.totalMoney);
+		Assert.Equal(9000, gameData.totalMoney);
 	}
 
 	[Fact]

@@ -1,6 +1,6 @@
-// Stand-in for the App Store billing service. It answers a frame after a request, as the store's
-// sheet does, and it answers unpaid: a purchase fails and a restore finds nothing. Only a test's
-// own call to setPaidForTest makes it answer paid.
+// Stand-in for the App Store billing service. Its purchase sheet stays open for one second of game
+// time, so it can be cancelled, then answers unpaid: a purchase fails and a restore finds nothing.
+// Only a test's own call to setPaidForTest makes it answer paid.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +28,8 @@ namespace AppStore
 		static bool paid;
 		static readonly List<string> bought = new List<string>();
 		static string pending;
+		static float sheetOpenSeconds;
+		const float SHEET_SECONDS = 1f;
 
 		static Billing()
 		{
@@ -43,11 +45,12 @@ namespace AppStore
 				.Select(id => new Product { productId = id, price = catalogue[id] }).ToList());
 		}
 
-		/// <summary>Opens the purchase sheet; the answer comes with the next frame.</summary>
+		/// <summary>Opens the purchase sheet; the answer comes when it has been open a second.</summary>
 		public static bool purchase(string productId)
 		{
 			if (pending != null) return false;
 			pending = productId;
+			sheetOpenSeconds = 0;
 			return true;
 		}
 
@@ -68,6 +71,8 @@ namespace AppStore
 		static void answer()
 		{
 			if (pending == null) return;
+			sheetOpenSeconds += Time.unscaledDeltaTime;
+			if (sheetOpenSeconds < SHEET_SECONDS - 1e-4f) return;
 			string id = pending;
 			pending = null;
 			if (paid && catalogue.ContainsKey(id))

@@ -72,6 +72,13 @@ namespace UnityEngine
 			objects.Remove(go);
 		}
 
+		/// <summary>Sends a message to every active script, as the engine does with
+		/// OnApplicationPause and OnApplicationQuit.</summary>
+		public static void sendToAll(string methodName, object value = null)
+		{
+			foreach (Behaviour b in live()) b.call(methodName, value);
+		}
+
 		/// <summary>Sends OnTriggerEnter or OnTriggerExit to a trigger's object, with the other
 		/// object's collider.</summary>
 		public static void trigger(GameObject trigger, GameObject other, bool enter)

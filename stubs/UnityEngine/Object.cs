@@ -20,7 +20,6 @@ namespace UnityEngine
 			return ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return o != null; }
 		public override string ToString() { return name; }
 
 		public static Object FindObjectOfType(Type type)
@@ -31,7 +30,6 @@ namespace UnityEngine
 						if (type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public static T FindObjectOfType<T>() where T : Object { return FindObjectOfType(typeof(T)) as T; }
 
 		public static void DontDestroyOnLoad(Object target) { }
 

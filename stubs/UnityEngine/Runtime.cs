@@ -63,7 +63,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); Save(); }
 		public static void DeleteAll() { store.Clear(); Save(); }
 		public static void SetString(string key, string value) { store[key] = "s" + value; Save(); }
 		public static void SetInt(string key, int value) { store[key] = "i" + value; Save(); }

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none, loop }
 
 	Vector3 start, amount;
 	float duration, elapsed;

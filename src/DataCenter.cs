@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Singleton holding every saved data object of the game. Awake loads them all; the app going to
-/// the background or quitting saves them all.
+/// Singleton holding every saved data object of the game. Awake loads them all.
 /// </summary>
 public class DataCenter : MonoBehaviour {
 

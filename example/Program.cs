@@ -1,5 +1,6 @@
 // The start on this machine: builds the scene, then plays the engine's and the player's part from
-// typed lines on standard input; the end of the input closes the app. `--data DIR` sets where saved data is kept (default ./savedata).
+// typed lines on standard input; the end of the input closes the app. `--data DIR` sets where
+// saved data is kept (default ./savedata).
 using System;
 using System.IO;
 using UnityEngine;

@@ -151,6 +151,15 @@ public class ADC_Admob : AdvertisementCompany
 		Prime31.AdMob.interstitialFailedToReceiveAdEvent += interstitialFailedToReceiveAdEvent;
 	}
 	
+	public override void unSubscribeEvents()
+	{
+		Prime31.AdMob.receivedAdEvent -= receivedAdEvent;
+		Prime31.AdMob.failedToReceiveAdEvent -= failedToReceiveAdEvent;
+		
+		Prime31.AdMob.interstitialReceivedAdEvent -= interstitialReceivedAdEvent;
+		Prime31.AdMob.interstitialFailedToReceiveAdEvent -= interstitialFailedToReceiveAdEvent;
+	}
+	
 	void receivedAdEvent()
 	{
 		log("bannerReceivedAdEvent");

@@ -28,7 +28,7 @@ public class AdvertisementController : IndividualManagerController
 	public override void subscribeEvents()
 	{
 		UI_Screen.onUIScreenOpened += handleonUIScreenOpened;
-		UI_Screen.onUIScreenOpened += handleonUIScreenClosed;
+		UI_Screen.onUIScreenClosed += handleonUIScreenClosed;
 		
 		UI_Menu.onUIMenuOpened += handleonUIMenuOpened;
 		
@@ -41,7 +41,7 @@ public class AdvertisementController : IndividualManagerController
 	public override void unSubscribeEvents()
 	{
 		UI_Screen.onUIScreenOpened -= handleonUIScreenOpened;
-		UI_Screen.onUIScreenOpened -= handleonUIScreenClosed;
+		UI_Screen.onUIScreenClosed -= handleonUIScreenClosed;
 		
 		UI_Menu.onUIMenuOpened -= handleonUIMenuOpened;
 		

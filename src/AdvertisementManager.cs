@@ -46,6 +46,7 @@ public class AdvertisementManager : IndividualManager
 		else
 		{
 			Destroy(gameObject);
+			return;
 		}
 		
 		// Data loads before setup so the controller reads the saved ad state.
@@ -71,6 +72,18 @@ public class AdvertisementManager : IndividualManager
 		if(isEligible())
 		{
 			setUpOnDisable();
+		}
+	}
+	
+	void OnDestroy()
+	{
+		if(isEligible())
+		{
+			for( int a = 0; a < advertisementCompanyList.Count; a++)
+			{
+				advertisementCompanyList[a].unSubscribeEvents();
+			}
+			advertisementController.unSubscribeEvents();
 		}
 	}
 	

@@ -62,9 +62,12 @@ public class DailyGiftData : DataObjectDictionaryEnum
 
     public void resetDailyGifts()
     {
-        // The in-memory entries are dropped before the list is rebuilt through loadDictionaryEnum.
+        // The in-memory entries are dropped and every gift is added back unclaimed.
         dailyGiftsList.Clear();
-        loadDictionaryEnum<string, bool>(KEY_LIST_DAILY_GIFTS, ref dailyGiftsList, false, Enum.GetNames(typeof(DailyGifts)));
+        foreach (string dg in Enum.GetNames(typeof(DailyGifts)))
+        {
+            dailyGiftsList.Add(dg, false);
+        }
         lastTimeDailyGiftClaimed = string.Empty;
         // Writes the rebuilt list and the emptied timestamp in one save.
         save();

@@ -65,9 +65,10 @@ public class GameServiceManager : IndividualManager
 		}
 		else
 		{
-			// Destroy takes effect at the end of the frame, so the eligibility setup below still
-			// runs on this duplicate.
+			// Destroy takes effect at the end of the frame, so the return keeps this duplicate
+			// from the eligibility setup below.
 			Destroy(gameObject);
+			return;
 		}
 		
 		// Setup
@@ -168,9 +169,8 @@ public class GameServiceManager : IndividualManager
 	//=========================
 	public void showLeaderboards(bool submitScores)
 	{	
-		// Still throws if eligible but no service matched the device, since currentGameService is
-		// then null.
-		if(isEligible())
+		// No service matched the device when currentGameService is null, so nothing is shown.
+		if(isEligible() && currentGameService != null)
 		{
 			currentGameService.showLeaderboards(submitScores);
 		}
@@ -178,7 +178,7 @@ public class GameServiceManager : IndividualManager
 	
 	public void submitLeaderboards()
 	{
-		if(isEligible())
+		if(isEligible() && currentGameService != null)
 		{
 			currentGameService.submitLeaderboards();
 		}

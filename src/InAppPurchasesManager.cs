@@ -63,9 +63,10 @@ public class InAppPurchasesManager : IndividualManager
 		}
 		else
 		{
-			// Destroy is deferred to the end of the frame, so a duplicate still runs the
-			// eligibility setup that follows.
+			// Destroy is deferred to the end of the frame, so the return keeps a duplicate from
+			// the eligibility setup that follows.
 			Destroy(gameObject);
+			return;
 		}
 		
 		// Setup

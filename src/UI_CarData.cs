@@ -20,9 +20,13 @@ public class UI_CarData : UI_Part {
 
 	void Awake()
 	{
-		// Subscribed in Awake and never removed, so the handler stays attached for the lifetime of
-		// this object.
+		// Subscribed in Awake and removed in OnDestroy, so a destroyed panel is not called.
 		GarageManager.onSetCar += setValues;
+	}
+
+	void OnDestroy()
+	{
+		GarageManager.onSetCar -= setValues;
 	}
 
 	public void setValues(Car car, bool preview)

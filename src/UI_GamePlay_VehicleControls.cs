@@ -57,10 +57,12 @@ public class UI_GamePlay_VehicleControls : UI_GamePlayPart {
 		
 		base.setActivePart (active);
 		
-		// Turns on both wheel and arrows at once, whatever the chosen control is.
+		// Hides both wheel and arrows; shown, only the chosen control stays on.
 		NGUITools.SetActive(wheel.gameObject, active);
 
 		NGUITools.SetActive(arrows.gameObject, active);
+
+		if ( active ) setUpUIforDirectionControl();
 
 	}
 }

@@ -21,9 +21,15 @@ public class UI_InAppPurchases : UI_Component
 		NGUITools.SetActive(notReceived.gameObject, true);
 		NGUITools.SetActive(received.gameObject, false);
 	
-		// This handler is never removed, and it runs again on every ready event from any store.
+		// Removed in OnDestroy; until then it runs again on every ready event from any store.
 		InAppPurchaseStore.onInAppPurchasesReady+=iapsReady;
 		InAppPurchaseStore.onInAppPurchaseConfirmed+=iapConfirmed;
+	}
+	
+	void OnDestroy()
+	{
+		InAppPurchaseStore.onInAppPurchasesReady-=iapsReady;
+		InAppPurchaseStore.onInAppPurchaseConfirmed-=iapConfirmed;
 	}
 	
 	public void iapConfirmed(Stores.Store store, StoreItem_InAppPurchase item)

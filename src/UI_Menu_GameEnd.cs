@@ -23,6 +23,11 @@ public class UI_Menu_GameEnd : UI_Menu {
 		LevelManager.onCurrentLevelCompleted += setWinValues;
 	}
 
+	void OnDestroy()
+	{
+		LevelManager.onCurrentLevelCompleted -= setWinValues;
+	}
+
 	protected override void menuOpened ()
 	{
 		reset();

@@ -53,6 +53,11 @@ public class UI_Menu_Store : UI_Menu {
 		StoreItem_Classic.onBuySequenceCompleted += refreshStoreItemClassicValues;
 	}
 
+	void OnDestroy()
+	{
+		StoreItem_Classic.onBuySequenceCompleted -= refreshStoreItemClassicValues;
+	}
+
 	public void setStoreItemClassicValues(UI_StoreItem_Classic_Template usi, StoreItem_Classic si)
 	{
 		usi.businessObject = si;

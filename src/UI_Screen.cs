@@ -9,6 +9,7 @@ public class UI_Screen : MonoBehaviour {
 
 	public delegate void UIScreenEventHandler(UI_Screens.Screen uiScreenType);
 	public static event UIScreenEventHandler onUIScreenOpened;
+	public static event UIScreenEventHandler onUIScreenClosed;
 
 	public void open()
 	{
@@ -20,5 +21,7 @@ public class UI_Screen : MonoBehaviour {
 	public void close()
 	{
 		NGUITools.SetActive(gameObject, false);
+
+		if (onUIScreenClosed != null) onUIScreenClosed(screenType);
 	}
 }

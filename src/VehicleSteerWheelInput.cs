@@ -46,6 +46,11 @@ public class VehicleSteerWheelInput : BtnVehicleControl {
 		UICamera.onScreenResize += positionChanged;
 	}
 	
+	private void OnDestroy () {
+		
+		UICamera.onScreenResize -= positionChanged;
+	}
+	
 	protected override void updateControl () {
 
 		//reset wheel back if it's not pressed

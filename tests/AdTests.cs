@@ -13,6 +13,8 @@ public class AdTests : GameTest
 	{
 		Assert.Contains("[ad] AdMob banner shown", printed());
 
+		// A loaded scene brings a second manager, which must not pay the video again.
+		Object.Instantiate(AdvertisementManager.Instance.gameObject);
 		run("click btnVideo");
 		Assert.Contains("[ad] Chartboost rewarded video shown", printed());
 		Assert.Contains("lblHeadline: You earned $10,000", screen());

@@ -85,4 +85,23 @@ public class AppStoreTests : GameTest
 		run("click btnSettings", "click btnBack", "click btnLeaderboardShow");
 		Assert.Contains("[leaderboard] 1. Player 1500", printed());
 	}
+
+	[Fact]
+	public void OnADeviceWithNoLeaderboardServiceTheButtonsDoNothing()
+	{
+		GameObject device = GameServiceManager.Instance.gameObject;
+		device.SetActive(false);
+		GameObject editor = Object.Instantiate(device);
+		Object.Destroy(device);
+		run("wait 0.05");
+		Application.platform = RuntimePlatform.LinuxPlayer;
+		GameServiceManager inEditor = editor.GetComponent<GameServiceManager>();
+		inEditor.eligibility.isTest = true;
+		inEditor.currentGameService = null;
+		editor.SetActive(true);
+		printed();
+
+		run("click btnLeaderboardShow", "click btnSubmitScore");
+		Assert.DoesNotContain("[leaderboard]", printed());
+	}
 }

@@ -45,6 +45,9 @@ public class DataTests : GameTest
 		Assert.Equal("2026-12-13", d.dailyGiftData.lastTimeDailyGiftClaimed);
 		Assert.True(d.socialData.getSocialItemClicked(SocialData.SocialItems.TWITTER));
 		Assert.True(d.storeData.getInAppPurchaseBought(StoreData.InAppPurchase.STARTER_PACK));
+
+		d.dailyGiftData.resetDailyGifts();
+		Assert.False(d.dailyGiftData.getDailyGiftCondition(DailyGiftData.DailyGifts.DAY_2));
 	}
 
 	[Fact]

@@ -140,6 +140,8 @@ public class PlayTests : GameTest
 	public void TheWheelSteersWhileDraggedAndTurnsBackWhenReleased()
 	{
 		startLevelOne();
+		((UI_GamePlay_VehicleControls)Object.FindObjectOfType(typeof(UI_GamePlay_VehicleControls))).setActivePart(true);
+		Assert.DoesNotContain("[btnLeft]", screen());
 		run("wait 1.1", "touch wheel 200 250", "drag wheel 300 150");
 		Assert.True(input.getSteer() > 0.1f);
 

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class ShopTests : GameTest
@@ -38,6 +39,11 @@ public class ShopTests : GameTest
 		run("click btnPreviousCar");
 		Management.Instance.game.garageManager.useCar();
 		Assert.Equal(CarData.Cars.CAR_001, DataCenter.Instance.playerData.playerCar);
+
+		// A panel gone with its scene is no longer called.
+		Object.Destroy(Player.find("CarData"));
+		run("wait 0.05", "click btnNextCar");
+		Assert.Equal(CarData.Cars.CAR_001, Management.Instance.game.garageManager.carSelected.carID);
 	}
 
 	[Fact]
@@ -55,6 +61,12 @@ public class ShopTests : GameTest
 
 		run("click btnBack", "click btnContinue");
 		Assert.Contains("lblCrash: 0/5", screen());
+
+		Object.Destroy(UI_MainManager.Instance.uiMenuManager.getUIMenu(UI_Menus.Menu.STORE).gameObject);
+		gameData.totalMoney = 250;
+		run("wait 0.05");
+		Management.Instance.game.storeManager.storeItemClassicList[0].startBuySequence();
+		Assert.Equal(6, DataCenter.Instance.playerData.playerCrashAllowance);
 	}
 
 	[Fact]

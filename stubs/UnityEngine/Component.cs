@@ -10,7 +10,13 @@ namespace UnityEngine
 {
 	public class Component : Object
 	{
-		public GameObject gameObject { get; internal set; }
+		GameObject owner;
+		/// <summary>A destroyed component's object can no longer be reached, as in the engine.</summary>
+		public GameObject gameObject
+		{
+			get { if (destroyed) throw new InvalidOperationException("The " + GetType().Name + " of " + owner.name + " has been destroyed but you are still trying to access it."); return owner; }
+			internal set { owner = value; }
+		}
 		public Transform transform { get { return gameObject.transform; } }
 		internal bool awoken, started;
 		new public string name { get { return gameObject.name; } set { gameObject.name = value; } }

@@ -55,8 +55,8 @@ namespace UnityEngine
 				{
 					if (c is Behaviour b && b.enabled && b.awoken && c.gameObject.activeInHierarchy) b.call("OnDisable");
 					c.call("OnDestroy");
-					c.destroyed = true;
 					c.gameObject.components.Remove(c);
+					c.destroyed = true;
 				}
 			}
 		}

@@ -108,12 +108,12 @@ public class ADC_AdColony : AdvertisementVideoCompany
 	public override void subscribeEvents()
 	{
 		// Availability changes drive isVideoAdReceived, which the video combo reads.
-		AdColony.OnAdAvailabilityChange += OnAdVideReceived;
+		AdColony.OnAdAvailabilityChange += OnAdVideoReceived;
 	}
 	
 	public override void unSubscribeEvents()
 	{
-		AdColony.OnAdAvailabilityChange -= OnAdVideReceived;
+		AdColony.OnAdAvailabilityChange -= OnAdVideoReceived;
 	}
 	
 	void OnVideoFinished(bool ad_was_shown)
@@ -131,7 +131,7 @@ public class ADC_AdColony : AdvertisementVideoCompany
 		}
 	}
 	
-	public void OnAdVideReceived( bool available, string zone )
+	public void OnAdVideoReceived( bool available, string zone )
 	{
 		log("On Video Ad Availibity Changed: " + available + ", ( Zone: " + zone + " )");
 		

@@ -87,7 +87,7 @@ public class AdvertisementCompany : MonoBehaviour, IEligible
 	public virtual void destroyAllAds() {}
 	
 	
-	public void broadcasrOnVideoDRewardEarned()
+	public void broadcastOnVideoRewardEarned()
 	{
 		// An event with no subscribers is null, so invoking it unchecked would throw.
 		if (onVideoRewardEarned != null)

@@ -52,7 +52,7 @@ public class AdvertisementController : IndividualManagerController
 	
 	public void removeAds( Stores.Store ss, StoreItem_InAppPurchase s )
 	{
-		AdvertisementManager.Instance.removeAdsPermenant();
+		AdvertisementManager.Instance.removeAdsPermanent();
 	}
 	
 	public void handleonUIScreenOpened(UI_Screens.Screen uiScreenType) {}

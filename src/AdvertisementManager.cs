@@ -103,21 +103,21 @@ public class AdvertisementManager : IndividualManager
 		// sets which one a lookup finds first.
 		for( int a = 0; a < companiesParentObjectUsed.transform.childCount; a++ )
 		{
-				AdvertisementCompany adCopmany = companiesParentObjectUsed.transform.GetChild(a).GetComponent<AdvertisementCompany>();
+				AdvertisementCompany adCompany = companiesParentObjectUsed.transform.GetChild(a).GetComponent<AdvertisementCompany>();
 				
-				if( adCopmany != null )
+				if( adCompany != null )
 				{
 				
-					adCopmany.checkEligibility();
+					adCompany.checkEligibility();
 					// Events are hooked before the SDK is set up and the first preloads are sent,
 					// so early responses reach the handlers.
-					adCopmany.subscribeEvents();
+					adCompany.subscribeEvents();
 					
-					adCopmany.setUpInitialsAwake();
+					adCompany.setUpInitialsAwake();
 					
-					adCopmany.setUpPreloadsAwake();
+					adCompany.setUpPreloadsAwake();
 					// All companies are stored here and can be found by searching company
-					advertisementCompanyList.Add( adCopmany );
+					advertisementCompanyList.Add( adCompany );
 				}
 		}
 		
@@ -171,7 +171,7 @@ public class AdvertisementManager : IndividualManager
 		}
 	}
 	
-	public void removeAdsPermenant()
+	public void removeAdsPermanent()
 	{
 		// The flags flip first so no new ad shows. Live ads are destroyed next, then the state is
 		// saved for later launches.

@@ -16,7 +16,7 @@ public class AdvertisementVideoCompany : AdvertisementCompany
 		log("Completed rewarded video ad");
 		notifyVideoSuccessfullyFinished();
 		
-		broadcasrOnVideoDRewardEarned();
+		broadcastOnVideoRewardEarned();
 		
 		log("After reward, caching again new video ad");
 		// The next video is requested only after the payout.

@@ -20,7 +20,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 
 	public Dictionary<string, int> countGamePlayModeList;
 	public Dictionary<string, int> countGameEndsList;
-	public Dictionary<string, int> countDetectorlist;
+	public Dictionary<string, int> countDetectorList;
 
 	public enum CountsUniversal {
 		APP_OPEN,
@@ -50,7 +50,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 		// counters on the next load.
 		loadDictionaryEnum<string,int> (KEY_LIST_COUNT_GAME_PLAY_MODE, ref countGamePlayModeList, 0, Enum.GetNames (typeof(GamePlayModes.Mode)));		
 		loadDictionaryEnum<string,int> (KEY_LIST_COUNT_GAME_ENDS, ref countGameEndsList, 0, Enum.GetNames (typeof(GameEnds.End)));		
-        loadDictionaryEnum<string, int> (KEY_LIST_COUNT_DETECTOR, ref countDetectorlist, 0, Enum.GetNames(typeof(Detectors.DetectorType)));
+        loadDictionaryEnum<string, int> (KEY_LIST_COUNT_DETECTOR, ref countDetectorList, 0, Enum.GetNames(typeof(Detectors.DetectorType)));
     }
 	
 	/// <summary>
@@ -60,7 +60,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 		DB.saveDataDictionary <string,int> (KEY_LIST_COUNT_UNIVERSAL, countUniversalList);
 		DB.saveDataDictionary <string,int> (KEY_LIST_COUNT_GAME_PLAY_MODE, countGamePlayModeList);
 		DB.saveDataDictionary <string,int> (KEY_LIST_COUNT_GAME_ENDS, countGameEndsList);
-        DB.saveDataDictionary <string, int> (KEY_LIST_COUNT_DETECTOR, countDetectorlist);
+        DB.saveDataDictionary <string, int> (KEY_LIST_COUNT_DETECTOR, countDetectorList);
 
     }
 	
@@ -77,7 +77,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 	}
 	
 	public int getCountDetector(Detectors.DetectorType countDetector) {
-		return getData(countDetectorlist, countDetector.ToString(),0);
+		return getData(countDetectorList, countDetector.ToString(),0);
 	}
     
     public int getCountNotPersistent(CountsNotPersistent countNotPersistent) {
@@ -109,7 +109,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 	public void increaseCountDetector(Detectors.DetectorType countDetector, bool saveDatabaseNow) {
 		int newValue= getCountDetector(countDetector);
 		newValue=newValue+1;
-		setData(ref countDetectorlist, countDetector.ToString(), newValue, saveDatabaseNow);
+		setData(ref countDetectorList, countDetector.ToString(), newValue, saveDatabaseNow);
 	}
 
     /// <summary>

@@ -10,7 +10,7 @@ public class DailyGiftData : DataObjectDictionaryEnum
 {
     public const string endPrefix = "_DailyGiftData";
     public const string KEY_LIST_DAILY_GIFTS = "KeyDailyGifts_DailyGiftData";
-    public const string KEY_STRING_LAST_TIME_DAILY_GIFT_CALIMED = "KeyLastTimeDailyGiftClaimed_DailyGiftData";
+    public const string KEY_STRING_LAST_TIME_DAILY_GIFT_CLAIMED = "KeyLastTimeDailyGiftClaimed_DailyGiftData";
 
     public Dictionary<string, bool> dailyGiftsList;
     public string lastTimeDailyGiftClaimed = string.Empty;
@@ -32,13 +32,13 @@ public class DailyGiftData : DataObjectDictionaryEnum
     protected override void loadData()
     {
         loadDictionaryEnum<string, bool>(KEY_LIST_DAILY_GIFTS, ref dailyGiftsList, false, Enum.GetNames(typeof(DailyGifts)));
-        lastTimeDailyGiftClaimed = DB.loadDataString(KEY_STRING_LAST_TIME_DAILY_GIFT_CALIMED, lastTimeDailyGiftClaimed, true);
+        lastTimeDailyGiftClaimed = DB.loadDataString(KEY_STRING_LAST_TIME_DAILY_GIFT_CLAIMED, lastTimeDailyGiftClaimed, true);
     }
 
     protected override void saveData()
     {
         DB.saveDataDictionary<string, bool>(KEY_LIST_DAILY_GIFTS, dailyGiftsList);
-        DB.saveDataString(KEY_STRING_LAST_TIME_DAILY_GIFT_CALIMED, lastTimeDailyGiftClaimed);
+        DB.saveDataString(KEY_STRING_LAST_TIME_DAILY_GIFT_CLAIMED, lastTimeDailyGiftClaimed);
 
     }
 

@@ -27,7 +27,7 @@ public class GameDataObject : DataObject {
 	public int currentCrash;
 	public int currentBestSpeed;
 	public int currentObjectCollected;
-	public float curretnBestDriftTime;
+	public float currentBestDriftTime;
 	public float currentDistance;
 	public float currentTimeLeftPercentage;
 	
@@ -57,7 +57,7 @@ public class GameDataObject : DataObject {
 		currentMoney=0;
 		currentCrash=0;
 		currentBestSpeed=0;
-		curretnBestDriftTime=0;
+		currentBestDriftTime=0;
 		currentDistance=0;
 		currentObjectCollected=0;
 		currentTimeLeftPercentage=0;

@@ -5,7 +5,7 @@ public interface IDifficultableManager
 {
 	int getMaximumDifficultyLevel();
 
-	float getDiffucultyIncreaseTime();
+	float getDifficultyIncreaseTime();
 
 	int getDifficultyLevel();
 

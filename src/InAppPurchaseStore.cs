@@ -37,7 +37,7 @@ public class InAppPurchaseStore : MonoBehaviour
 	/// only the store.
 	/// </summary>
 	public static event InAppPurchaseEventHandlerPurchaseRequestSent onInAppPurchaseRequestSent;
-	public static event InAppPurchaseEventHandlerWaiting onInAppPurchaseWaitingCofirmation;
+	public static event InAppPurchaseEventHandlerWaiting onInAppPurchaseWaitingConfirmation;
 	public static event InAppPurchaseEventHandlerPurchasing onInAppPurchasePurchasing;
 	public static event InAppPurchaseEventHandlerSuccess onInAppPurchaseConfirmed;
 	public static event InAppPurchaseEventHandlerFail onInAppPurchaseFailed;
@@ -85,12 +85,12 @@ public class InAppPurchaseStore : MonoBehaviour
 	/// </summary>
 	public virtual void restore(){}
 	public virtual void cancel(){}
-	public virtual void purhcaseSuccessful(){}
-	public virtual void purhcaseWaitingConfirmation(){}
+	public virtual void purchaseSuccessful(){}
+	public virtual void purchaseWaitingConfirmation(){}
 	public virtual void purchaseCanceled(){}
 	public virtual void purchaseTransactionCanceledByUser(){}
 	
-	public virtual void purhcaseFailed(){}
+	public virtual void purchaseFailed(){}
 	
 	//========================
 	//EVENT BROADCAST FUNCTIONS
@@ -109,7 +109,7 @@ public class InAppPurchaseStore : MonoBehaviour
 	
 	protected void broadcastInAppPurchaseWaitingConfirmation(StoreItem_InAppPurchase siiap)
 	{
-		if (onInAppPurchaseWaitingCofirmation != null) onInAppPurchaseWaitingCofirmation(store, siiap);
+		if (onInAppPurchaseWaitingConfirmation != null) onInAppPurchaseWaitingConfirmation(store, siiap);
 	}
 	
 	protected void broadcastInAppPurchasePurchasing(StoreItem_InAppPurchase siiap)

@@ -22,7 +22,7 @@ public class Level : MonoBehaviour {
 	public int levelCash;
 	public int levelScore;
 
-	public bool isLevelUnlocked { get { return DataCenter.Instance.levelData.getLevelUnclocked(map.mapID, levelID); } }
+	public bool isLevelUnlocked { get { return DataCenter.Instance.levelData.getLevelUnlocked(map.mapID, levelID); } }
 
 	public bool isLevelCompleted { get { return DataCenter.Instance.levelData.getLevelCompleted(map.mapID, levelID); } }
 

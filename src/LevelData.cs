@@ -18,8 +18,8 @@ public class LevelData : DataObjectDictionaryEnum
     public Dictionary<string, bool> mapUnlockedList;
     public Dictionary<string, bool> mapCompletedList;
 
-    public Dictionary<string, bool> levelUnlockedlList;
-    public Dictionary<string, bool> levelCompletedlList;
+    public Dictionary<string, bool> levelUnlockedList;
+    public Dictionary<string, bool> levelCompletedList;
     public Dictionary<string, int> levelStarList;
 
     public enum Maps
@@ -80,8 +80,8 @@ public class LevelData : DataObjectDictionaryEnum
         loadDictionaryEnum<string, bool>(KEY_LIST_MAPS_UNLOCKED, ref mapUnlockedList, false, Enum.GetNames(typeof(Maps)));
         loadDictionaryEnum<string, bool>(KEY_LIST_MAPS_COMPLETED, ref mapCompletedList, false, Enum.GetNames(typeof(Maps)));
 
-        loadDictionaryEnum<string, bool>(KEY_LIST_LEVELS_UNLOCKED, ref levelUnlockedlList, false, listLevel.ToArray());
-        loadDictionaryEnum<string, bool>(KEY_LIST_LEVELS_COMPLETED, ref levelCompletedlList, false, listLevel.ToArray());
+        loadDictionaryEnum<string, bool>(KEY_LIST_LEVELS_UNLOCKED, ref levelUnlockedList, false, listLevel.ToArray());
+        loadDictionaryEnum<string, bool>(KEY_LIST_LEVELS_COMPLETED, ref levelCompletedList, false, listLevel.ToArray());
         loadDictionaryEnum<string, int>(KEY_LIST_LEVEL_STARS, ref levelStarList, 0, listLevel.ToArray());
         // MAP_001 and its LEVEL_001 are forced unlocked on every load without saving, so a new
         // player can always start.
@@ -94,8 +94,8 @@ public class LevelData : DataObjectDictionaryEnum
     {
         DB.saveDataDictionary<string, bool>(KEY_LIST_MAPS_UNLOCKED, mapUnlockedList);
         DB.saveDataDictionary<string, bool>(KEY_LIST_MAPS_COMPLETED, mapCompletedList);
-        DB.saveDataDictionary<string, bool>(KEY_LIST_LEVELS_UNLOCKED, levelUnlockedlList);
-        DB.saveDataDictionary<string, bool>(KEY_LIST_LEVELS_COMPLETED, levelCompletedlList);
+        DB.saveDataDictionary<string, bool>(KEY_LIST_LEVELS_UNLOCKED, levelUnlockedList);
+        DB.saveDataDictionary<string, bool>(KEY_LIST_LEVELS_COMPLETED, levelCompletedList);
         DB.saveDataDictionary<string, int>(KEY_LIST_LEVEL_STARS, levelStarList);
     }
 
@@ -113,14 +113,14 @@ public class LevelData : DataObjectDictionaryEnum
     /// <summary>
     /// An unknown map or level reads as locked.
     /// </summary>
-    public bool getLevelUnclocked(Maps map, Levels level)
+    public bool getLevelUnlocked(Maps map, Levels level)
     {
-        return getData(levelUnlockedlList, getLevelKey(map, level), false);
+        return getData(levelUnlockedList, getLevelKey(map, level), false);
     }
 
     public bool getLevelCompleted(Maps map, Levels level)
     {
-        return getData(levelCompletedlList, getLevelKey(map, level), false);
+        return getData(levelCompletedList, getLevelKey(map, level), false);
     }
 
     public int getLevelStars(Maps map, Levels level)
@@ -141,12 +141,12 @@ public class LevelData : DataObjectDictionaryEnum
 
     public void setLevelUnlocked(Maps map, Levels level, bool unlocked, bool saveDatabaseNow)
     {
-        setData(ref levelUnlockedlList, getLevelKey(map, level), unlocked, saveDatabaseNow);
+        setData(ref levelUnlockedList, getLevelKey(map, level), unlocked, saveDatabaseNow);
     }
 
     public void setLevelCompleted(Maps map, Levels level, bool completed, bool saveDatabaseNow)
     {
-        setData(ref levelCompletedlList, getLevelKey(map, level), completed, saveDatabaseNow);
+        setData(ref levelCompletedList, getLevelKey(map, level), completed, saveDatabaseNow);
     }
 
 
@@ -154,7 +154,7 @@ public class LevelData : DataObjectDictionaryEnum
     /// <summary>
     /// The star count is not range-checked, so any int is stored.
     /// </summary>
-    public void setLevelStarts(Maps map, Levels level, int stars, bool saveDatabaseNow)
+    public void setLevelStars(Maps map, Levels level, int stars, bool saveDatabaseNow)
     {
         setData(ref levelStarList, getLevelKey(map, level), stars, saveDatabaseNow);
     }

@@ -104,7 +104,7 @@ public class LevelManager : Manager {
 		int stars = level.setResults(timeLeftPercentage);
 
 		levelData.setLevelCompleted(map.mapID, level.levelID, true, false);
-		if (stars > level.levelStars) levelData.setLevelStarts(map.mapID, level.levelID, stars, false);
+		if (stars > level.levelStars) levelData.setLevelStars(map.mapID, level.levelID, stars, false);
 
 		Level nextLevel = map.getNextLevel(level.levelID);
 		if (nextLevel != null) levelData.setLevelUnlocked(map.mapID, nextLevel.levelID, true, false);

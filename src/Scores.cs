@@ -15,7 +15,7 @@ public static class Scores
 	/// </summary>
 	public const int REWARD_TOTAL_SCORE_BASE = 20000;
 
-	public const int QUEST_TAXI_SOCRE = 50;
+	public const int QUEST_TAXI_SCORE = 50;
 
 	public const int QUEST_THUG_LIFE_SCORE = 200;
 

@@ -12,7 +12,7 @@ public class UI_Menu_Help : UI_Menu {
 	public GameObject			tabParentGrid_Parking;
 
 	public List<HelpItemData> 	uiHelpGeneralList;
-	public List<HelpItemData> 	uiHelpModedList;
+	public List<HelpItemData> 	uiHelpModesList;
 	public List<HelpItemData>	uiHelpQuestsList;
 	public List<HelpItemData>	uiHelpCreditsList;
 	public List<HelpItemData>	uiHelpParkingList;
@@ -28,7 +28,7 @@ public class UI_Menu_Help : UI_Menu {
 	public override void setUpInitials ()
 	{
 		uiHelpGeneralList 	= new List<HelpItemData>();
-		uiHelpModedList 	= new List<HelpItemData>();
+		uiHelpModesList 	= new List<HelpItemData>();
 		uiHelpQuestsList 	= new List<HelpItemData>();
 		uiHelpCreditsList 	= new List<HelpItemData>();
 		uiHelpParkingList 	= new List<HelpItemData>();
@@ -70,7 +70,7 @@ public class UI_Menu_Help : UI_Menu {
 
 		fillUIParentGrid(uiHelpGeneralList, tabParentGrid_General);
 		// The modes and quests lists get no entries, so their tabs stay empty.
-		fillUIParentGrid(uiHelpModedList, tabParentGrid_Modes);
+		fillUIParentGrid(uiHelpModesList, tabParentGrid_Modes);
 		fillUIParentGrid(uiHelpQuestsList, tabParentGrid_Quests);
 		fillUIParentGrid(uiHelpCreditsList,tabParentGrid_Credits);
 		fillUIParentGrid(uiHelpParkingList,tabParentGrid_Parking);

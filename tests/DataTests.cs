@@ -24,7 +24,7 @@ public class DataTests : GameTest
 		d.settingData.setVehicleControlFromUI("ARROW", false);
 		d.appAnalyticsData.increaseCountGameEnd(GameEnds.End.CRASH, false);
 		d.carData.setCarLockCondition(CarData.Cars.CAR_002, false, false);
-		d.levelData.setLevelStarts(LevelData.Maps.MAP_002, LevelData.Levels.LEVEL_003, 2, false);
+		d.levelData.setLevelStars(LevelData.Maps.MAP_002, LevelData.Levels.LEVEL_003, 2, false);
 		d.dailyGiftData.setDailyGiftCondition(DailyGiftData.DailyGifts.DAY_2, true, false);
 		d.dailyGiftData.lastTimeDailyGiftClaimed = "2026-12-13";
 		d.socialData.setSocialItemClicked(SocialData.SocialItems.TWITTER, true, false);
@@ -58,7 +58,7 @@ public class DataTests : GameTest
 		DataCenter d = DataCenter.Instance;
 		Assert.True(d.carData.getCarLockCondition(CarData.Cars.CAR_002));
 		Assert.False(d.carData.getCarLockCondition(CarData.Cars.CAR_001));
-		Assert.True(d.levelData.getLevelUnclocked(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001));
+		Assert.True(d.levelData.getLevelUnlocked(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001));
 		Assert.False(d.levelData.getMapUnlocked(LevelData.Maps.MAP_002));
 		Assert.Equal(PlayerData.DEFAULT_CRASH_ALLOWANCE, d.playerData.playerCrashAllowance);
 	}

@@ -53,7 +53,7 @@ public class LevelTests : GameTest
 	{
 		LevelData data = DataCenter.Instance.levelData;
 		data.setLevelCompleted(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001, true, false);
-		data.setLevelStarts(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001, 2, false);
+		data.setLevelStars(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001, 2, false);
 		data.setLevelUnlocked(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_002, true, false);
 		run("click btnPlay", "click btnOpenLevels");
 

@@ -39,7 +39,7 @@ public class PlayTests : GameTest
 		LevelData levels = DataCenter.Instance.levelData;
 		Assert.True(levels.getLevelCompleted(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001));
 		Assert.Equal(3, levels.getLevelStars(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_001));
-		Assert.True(levels.getLevelUnclocked(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_002));
+		Assert.True(levels.getLevelUnlocked(LevelData.Maps.MAP_001, LevelData.Levels.LEVEL_002));
 		Assert.Equal(1, DataCenter.Instance.appAnalyticsData.getCountUniversal(AppAnalyticsData.CountsUniversal.TOTAL_GAME_WIN));
 	}
 

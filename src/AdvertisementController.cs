@@ -50,7 +50,7 @@ public class AdvertisementController : IndividualManagerController
 		InAppPurchaseStore.onInAppPurchaseConfirmed -= removeAds;
 	}
 	
-	public void removeAds( Stores.Store ss, StoreItem_InAppPurchase s )
+	public void removeAds( Stores.Store store, StoreItem_InAppPurchase item )
 	{
 		AdvertisementManager.Instance.removeAdsPermanent();
 	}

@@ -22,7 +22,7 @@ public class UI_GamePlay_Crash : UI_GamePlayPart {
         Detector_Crash.onObjectCrashed -= animateCrash;
 	}
 
-    public void animateCrash ( GameObject g, GameObject g2, int c ) {
+    public void animateCrash ( GameObject detector, GameObject crashed, int crashCount ) {
 
         // Stops any running punch and resets the scale first, so crashes close together do not add
         // up into a bigger scale.

@@ -71,19 +71,19 @@ public class UI_InAppPurchases : UI_Component
 			
 			if(item.isShowInGridUI)
 			{
-				GameObject temp = null;
-				temp = NGUITools.AddChild(gridParent, itemTemplate);
+				GameObject row = null;
+				row = NGUITools.AddChild(gridParent, itemTemplate);
 				
-				if(temp != null)
+				if(row != null)
 				{
-					UI_StoreItem_InAppPurchase_Template tempTempl = temp.GetComponent<UI_StoreItem_InAppPurchase_Template>();
+					UI_StoreItem_InAppPurchase_Template uiItem = row.GetComponent<UI_StoreItem_InAppPurchase_Template>();
 					
-					tempTempl.setValues(item);
+					uiItem.setValues(item);
 					
 					// The buy button calls the item's own buy sequence directly.
-					EventDelegate.Add(tempTempl.btnBuy.onClick, item.startBuySequence);
+					EventDelegate.Add(uiItem.btnBuy.onClick, item.startBuySequence);
 					
-					uiInAppPurchases.Add(tempTempl);
+					uiInAppPurchases.Add(uiItem);
 				}
 			}
 			else

@@ -32,21 +32,21 @@ public class UI_SocialItems : UI_Component
 			
 			if(item.isShowInGridUI)
 			{
-				GameObject temp = null;
-				temp = NGUITools.AddChild(gridParent, itemTemplate);
+				GameObject row = null;
+				row = NGUITools.AddChild(gridParent, itemTemplate);
 				
-				if(temp != null)
+				if(row != null)
 				{
-					UI_SocialItem_Template tempTempl = temp.GetComponent<UI_SocialItem_Template>();
+					UI_SocialItem_Template uiItem = row.GetComponent<UI_SocialItem_Template>();
 					
-					tempTempl.setValues(item);
+					uiItem.setValues(item);
 					
 					// Added in this order, so the reward is given before the rows are refreshed
 					// and show it as collected.
-					EventDelegate.Add(tempTempl.btnGo.onClick, item.giveReward);
-					EventDelegate.Add(tempTempl.btnGo.onClick, refresh);
+					EventDelegate.Add(uiItem.btnGo.onClick, item.giveReward);
+					EventDelegate.Add(uiItem.btnGo.onClick, refresh);
 					
-					uiSocialItems.Add(tempTempl);
+					uiSocialItems.Add(uiItem);
 				}
 			}
 			else

@@ -89,26 +89,22 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
 	/// and setData ignores the key, so no counter is created.
 	/// </summary>
 	public void increaseCountUniversal(CountsUniversal countUniversal, bool saveDatabaseNow) {
-		int newValue= getCountUniversal(countUniversal);
-		newValue=newValue+1;
+		int newValue= getCountUniversal(countUniversal)+1;
 		setData(ref countUniversalList, countUniversal.ToString(), newValue, saveDatabaseNow);
 	}
 	
 	public void increaseCountGamePlayMode(GamePlayModes.Mode countGamePlayMode, bool saveDatabaseNow) {
-		int newValue= getCountGamePlayMode(countGamePlayMode);
-		newValue=newValue+1;
+		int newValue= getCountGamePlayMode(countGamePlayMode)+1;
 		setData(ref countGamePlayModeList, countGamePlayMode.ToString(), newValue, saveDatabaseNow);
 	}
 	
 	public void increaseCountGameEnd(GameEnds.End countGameEnd, bool saveDatabaseNow) {
-		int newValue= getCountGameEnd(countGameEnd);
-		newValue=newValue+1;
+		int newValue= getCountGameEnd(countGameEnd)+1;
 		setData(ref countGameEndsList, countGameEnd.ToString(), newValue, saveDatabaseNow);
 	}
 	
 	public void increaseCountDetector(Detectors.DetectorType countDetector, bool saveDatabaseNow) {
-		int newValue= getCountDetector(countDetector);
-		newValue=newValue+1;
+		int newValue= getCountDetector(countDetector)+1;
 		setData(ref countDetectorList, countDetector.ToString(), newValue, saveDatabaseNow);
 	}
 
@@ -116,8 +112,7 @@ public class AppAnalyticsData : DataObjectDictionaryEnum {
     /// Always passes false, so this call never triggers a save.
     /// </summary>
     public void increaseCountNotPersistent(CountsNotPersistent countNotPersistent) {
-		int newValue= getCountNotPersistent(countNotPersistent);
-		newValue=newValue+1;
+		int newValue= getCountNotPersistent(countNotPersistent)+1;
 		setData(ref countNotPersistentList, countNotPersistent.ToString(), newValue, false);
 	}
 }

@@ -57,7 +57,7 @@ public class DailyGiftData : DataObjectDictionaryEnum
     /// </summary>
     public void setDailyGiftConditionWithString(string dg, bool used, bool saveDatabaseNow)
     {
-        setData(ref dailyGiftsList, dg.ToString(), used, saveDatabaseNow);
+        setData(ref dailyGiftsList, dg, used, saveDatabaseNow);
     }
 
     public void resetDailyGifts()

@@ -38,8 +38,7 @@ public class DataObjectDictionaryEnum : DataObject {
 			dictionaryList = DB.loadDataDictionary (keyDictionary, dictionaryList, true);
 			// Stored keys whose names have left enumNames are not removed. They stay in the
 			// dictionary and are saved again.
-			foreach (K keyItem in enumNames) {
-				K key = keyItem;
+			foreach (K key in enumNames) {
 				if (!dictionaryList.ContainsKey (key)){
 					dictionaryList.Add (key, defaultValue);
 					newItemAdded++;
@@ -130,7 +129,7 @@ public class DataObjectDictionaryEnum : DataObject {
 			save ();
 		} else {
 			if(isLogDetailed){
-				log("Not saving to database now! Key: "+enumElementName.ToString());
+				log("Not saving to database now! Key: "+enumElementName);
 			}
 		}
 	}

@@ -166,8 +166,7 @@ public class LevelData : DataObjectDictionaryEnum
     /// </summary>
     private string getLevelKey(Maps map, Levels level)
     {
-        string key = map.ToString() + level.ToString();
-        return key;
+        return map.ToString() + level.ToString();
 
     }
 }

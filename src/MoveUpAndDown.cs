@@ -20,6 +20,6 @@ public class MoveUpAndDown : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		transform.Translate(moveVector * Time.deltaTime * 1f);		
+		transform.Translate(moveVector * Time.deltaTime);		
 	}
 }

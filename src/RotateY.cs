@@ -4,7 +4,7 @@ public class RotateY : MonoBehaviour
 {
 	public float speed = 1000f;
 	
-	private Vector3 rotateVector3 = new Vector3(-0f, 1f, 0f);
+	private Vector3 rotateVector3 = new Vector3(0f, 1f, 0f);
 	
 	public bool ignoreTimeScale;
 	

@@ -8,6 +8,6 @@ public class RotateZ : MonoBehaviour
 	void Update () 
 	{
 		// Turns about Z at speed degrees per second.
-		transform.Rotate(new Vector3(-0f, 0f, 1f) * Time.deltaTime * speed);
+		transform.Rotate(new Vector3(0f, 0f, 1f) * Time.deltaTime * speed);
 	}
 }

@@ -71,8 +71,7 @@ public class UI_InAppPurchases : UI_Component
 			
 			if(item.isShowInGridUI)
 			{
-				GameObject row = null;
-				row = NGUITools.AddChild(gridParent, itemTemplate);
+				GameObject row = NGUITools.AddChild(gridParent, itemTemplate);
 				
 				if(row != null)
 				{

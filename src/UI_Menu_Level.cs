@@ -54,8 +54,7 @@ public class UI_Menu_Level : UI_Menu {
 				for(int i = 0; i < currentMap.levelList.Count; i++)
 				{
 					Level currentLevel 		= currentMap.levelList[i];
-					GameObject levelObj 	= null;
-					levelObj = NGUITools.AddChild(levelsGridParent.gameObject, levelTemplate.gameObject);
+					GameObject levelObj 	= NGUITools.AddChild(levelsGridParent.gameObject, levelTemplate.gameObject);
 
 					if(levelObj != null)
 					{

@@ -30,18 +30,12 @@ public class UI_Menu_Levels_Map : UI_Menu {
 
 	public void showNextMap()
 	{
-		int index = mapIndex;
-		index += 1;
-		
-		setMap(index);
+		setMap(mapIndex + 1);
 	}
 	
 	public void showPreviousMap()
 	{
-		int index = mapIndex;
-		index -= 1;
-		
-		setMap(index);
+		setMap(mapIndex - 1);
 	}
 
 	public void setMap(int index)
@@ -56,12 +50,7 @@ public class UI_Menu_Levels_Map : UI_Menu {
 		
 		// The arrows are computed from the kept index, so each arrow only shows when a map exists
 		// at one step away.
-		int nextMapChecker	= mapIndex;
-		int previousMapChecker 	= mapIndex;
-		nextMapChecker 		+= 1;
-		previousMapChecker 	-= 1;
-		
-		if(Management.Instance.game.levelManager.getMapByIndex(nextMapChecker) == null)
+		if(Management.Instance.game.levelManager.getMapByIndex(mapIndex + 1) == null)
 		{
 			NGUITools.SetActive(btnShowNext.gameObject,false);
 		} else
@@ -69,7 +58,7 @@ public class UI_Menu_Levels_Map : UI_Menu {
 			NGUITools.SetActive(btnShowNext.gameObject,true);
 		}
 		
-		if(Management.Instance.game.levelManager.getMapByIndex(previousMapChecker) == null)
+		if(Management.Instance.game.levelManager.getMapByIndex(mapIndex - 1) == null)
 		{
 			NGUITools.SetActive(btnShowPrevious.gameObject,false);
 		} else

@@ -32,8 +32,7 @@ public class UI_SocialItems : UI_Component
 			
 			if(item.isShowInGridUI)
 			{
-				GameObject row = null;
-				row = NGUITools.AddChild(gridParent, itemTemplate);
+				GameObject row = NGUITools.AddChild(gridParent, itemTemplate);
 				
 				if(row != null)
 				{

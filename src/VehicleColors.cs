@@ -16,14 +16,9 @@ public static class VehicleColors
 		}
 		
 		
-		Color tempColor = new Color(1f, 1f, 1f, 1f);
 		// The int overload of Random.Range excludes the upper bound, so the index always falls
 		// inside the list.
-		int tempRand = Random.Range(0, colorsList.Count);
-		
-		tempColor = colorsList[tempRand];
-		
-		return tempColor;
+		return colorsList[Random.Range(0, colorsList.Count)];
 	}
 	
 	private static void setUpColors()

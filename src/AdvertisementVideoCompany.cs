@@ -10,8 +10,8 @@ public class AdvertisementVideoCompany : AdvertisementCompany
 
 	public void earnReward(int reward)
 	{		
-		// Credits a fixed 10000, the same figure the success notification shows.
-		DataCenter.Instance.gameData.totalMoney += 10000;
+		// Credits a fixed amount, the same figure the success notification shows.
+		DataCenter.Instance.gameData.totalMoney += Prices.VIDEO_ADS;
 		
 		log("Completed rewarded video ad");
 		notifyVideoSuccessfullyFinished();
@@ -29,7 +29,7 @@ public class AdvertisementVideoCompany : AdvertisementCompany
 	
 	public void notifyVideoSuccessfullyFinished()
 	{
-		UI_MainManager.Instance.uiNotificationManager.showNotificationGeneral("You earned " + StringFormatter.getMoneyAsDollars(10000),"Successfully completed video ad",0.5f, 8);
+		UI_MainManager.Instance.uiNotificationManager.showNotificationGeneral("You earned " + StringFormatter.getMoneyAsDollars(Prices.VIDEO_ADS),"Successfully completed video ad",0.5f, 8);
 	}
 	
 	public void notifyVideoNotFinished()

@@ -22,7 +22,7 @@ public class BtnUnlock : MonoBehaviour {
 	void doUnlockMap()
 	{
 		// Make the purchase.
-		if (Management.Instance.game.purchaseManager.purchase(250000))
+		if (Management.Instance.game.purchaseManager.purchase(Prices.UNLOCK_MAP))
 		{
 			// Unlock only runs when purchase returns true, so a failed payment leaves the map
 			// locked and the menu unchanged.
@@ -34,7 +34,7 @@ public class BtnUnlock : MonoBehaviour {
 	void doUnlockLevel()
 	{
 		// Make the purchase.
-		if (Management.Instance.game.purchaseManager.purchase(50000))
+		if (Management.Instance.game.purchaseManager.purchase(Prices.UNLOCK_LEVEL))
 		{
 			Management.Instance.game.levelManager.unlockNextLevel();
 			UI_MainManager.Instance.setMenu(UI_Menus.Menu.LEVELS);

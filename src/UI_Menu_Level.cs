@@ -30,8 +30,8 @@ public class UI_Menu_Level : UI_Menu {
 	public override void updateUI ()
 	{
 		lblTotalMoney.text 	= StringFormatter.getMoneyAsDollars(DataCenter.Instance.gameData.totalMoney);
-		// The unlock cost shown here is fixed at 50000.
-		lblUnlockNextLevelCost.text = StringFormatter.getMoneyAsDollars(50000);
+		// The unlock cost shown here is the fixed level price.
+		lblUnlockNextLevelCost.text = StringFormatter.getMoneyAsDollars(Prices.UNLOCK_LEVEL);
 	}
 
 	private void setUpLevels()

@@ -19,8 +19,8 @@ public class UI_Menu_Levels_Map : UI_Menu {
 	public override void updateUI ()
 	{
 		lblTotalMoney.text 		= StringFormatter.getMoneyAsDollars(DataCenter.Instance.gameData.totalMoney);
-		// The map unlock cost shown here is fixed at 250000.
-		lblUnlockMapCost.text 	= StringFormatter.getMoneyAsDollars(250000);
+		// The map unlock cost shown here is the fixed map price.
+		lblUnlockMapCost.text 	= StringFormatter.getMoneyAsDollars(Prices.UNLOCK_MAP);
 	}
 
 	protected override void menuOpened ()
